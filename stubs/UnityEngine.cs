@@ -13,8 +13,6 @@ namespace UnityEngine
 		static bool IsNull(Object obj) => (object)obj == null || Time.time >= obj.destroyAt;
 		public static bool operator ==(Object a, Object b) => IsNull(a) ? IsNull(b) : (object)a == b;
 		public static bool operator !=(Object a, Object b) => !(a == b);
-		public override bool Equals(object other) => base.Equals(other);
-		public override int GetHashCode() => base.GetHashCode();
 	}
 
 	public class GameObject : Object

@@ -107,7 +107,7 @@ public class DogBehaviour : MonoBehaviour
 		agent.isStopped = true;
 		GetComponent<Animator>().SetTrigger("Hit");
 		yield return new WaitForSeconds(0.3f);
-		agent.isStopped = false;
+		agent.isStopped = attack;
     }
 
 	public void SetAlert()

@@ -18,6 +18,9 @@ public class DogTests : Scene
 		Frame(0.2f, 1);
 		Assert.False(dog.attackObj.activeSelf);
 		Assert.True(agent.isStopped);
+		dog.OnHit(new CoverShooter.Hit { Damage = 10 });
+		Frame(1, 1);
+		Assert.True(agent.isStopped);
 		Frame(3, 1);
 		Assert.False(agent.isStopped);
 	}
